@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+
+namespace UnistallClient
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            bool isx64 = true;
+           // GetOSBit returns false in a 64-bit process, so false runs vhui64.exe and true runs
+           // vhui32.exe.
+           bool isX64 = GetOSBit(); 
+            if (isX64 == false)
+            {
+               string command = "vhui64.exe -u ";
+                CmdCommand(command);
+            }
+            else
+            {
+                if (isX64==isx64)
+                {
+                     string command_64 = "vhui32.exe -u ";
+                     CmdCommand(command_64);
+                }
+            }
+        }
+        /// <summary>
+        /// Returns true when pointers are 4 bytes (32-bit process) and false when they are 8 bytes.
+        /// </summary>
+        public static bool GetOSBit()
+        {
+            try
+            {
+                if (IntPtr.Size == 8)  // 64bit.
+                {
+                    return false;
+                }
+                else   // 32bit.
+                {
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+                return true;
+            }
+        }
+        public static void CmdCommand(string command)
+        {
+            try
+            {
+                // /C makes cmd.exe exit once the command finishes, and /S keeps the quoting of the
+                // command text as given.
+                ProcessStartInfo psi = new ProcessStartInfo("cmd.exe", "/S /C " + command) { CreateNoWindow = true, UseShellExecute = true, WindowStyle = ProcessWindowStyle.Hidden };
+                Process p = new Process() { StartInfo = psi };
+                p.Start();
+                // Waits at most 10.5 seconds. Main returns either way, without killing cmd.exe.
+                p.WaitForExit(10500);
+            }
+            catch (Exception ep)
+            {
+
+            }
+        }
+    }
+}
