@@ -8,7 +8,7 @@ namespace UnistallClient
         static void Main(string[] args)
         {
             bool isx64 = true;
-           // GetOSBit returns false in a 64-bit process, so false runs vhui64.exe and true runs
+           // GetOSBit returns false on a 64-bit system, so false runs vhui64.exe and true runs
            // vhui32.exe.
            bool isX64 = GetOSBit(); 
             if (isX64 == false)
@@ -26,13 +26,13 @@ namespace UnistallClient
             }
         }
         /// <summary>
-        /// Returns true when pointers are 4 bytes (32-bit process) and false when they are 8 bytes.
+        /// Returns true on a 32-bit operating system and false on a 64-bit one, whatever the process's bitness.
         /// </summary>
         public static bool GetOSBit()
         {
             try
             {
-                if (IntPtr.Size == 8)  // 64bit.
+                if (Environment.Is64BitOperatingSystem)  // 64bit.
                 {
                     return false;
                 }
@@ -60,7 +60,8 @@ namespace UnistallClient
             }
             catch (Exception ep)
             {
-
+                Console.Error.WriteLine(ep.Message);
+                Environment.ExitCode = 1;
             }
         }
     }
