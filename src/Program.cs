@@ -7,18 +7,17 @@ namespace UnistallClient
     {
         static void Main(string[] args)
         {
-            bool isx64 = true;
            // GetOSBit returns false on a 64-bit system, so false runs vhui64.exe and true runs
            // vhui32.exe.
-           bool isX64 = GetOSBit(); 
-            if (isX64 == false)
+           bool is32Bit = GetOSBit(); 
+            if (is32Bit == false)
             {
                string command = "vhui64.exe -u ";
                 CmdCommand(command);
             }
             else
             {
-                if (isX64==isx64)
+                if (is32Bit)
                 {
                      string command_64 = "vhui32.exe -u ";
                      CmdCommand(command_64);
