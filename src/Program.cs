@@ -19,8 +19,8 @@ namespace UnistallClient
             {
                 if (is32Bit)
                 {
-                     string command_64 = "vhui32.exe -u ";
-                     CmdCommand(command_64);
+                     string command_32 = "vhui32.exe -u ";
+                     CmdCommand(command_32);
                 }
             }
         }
